@@ -9,7 +9,7 @@ internal sealed class _SmallBasicProgram
     private static Primitive min2;
     private static Primitive max2;
 
-    internal static void _Main()
+    internal static void Main()
     {
         Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.BeginProgram();
         // The file must hold four lines in this order: min1, max1, min2, max2.
