@@ -1,4 +1,5 @@
 using Microsoft.SmallBasic.Library;
+using Microsoft.SmallBasic.Library.Internal;
 using SmallBasicEV3Extension;
 
 internal sealed class _SmallBasicProgram
@@ -11,7 +12,7 @@ internal sealed class _SmallBasicProgram
 
     internal static void Main()
     {
-        Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.BeginProgram();
+        SmallBasicApplication.BeginProgram();
         // The file must hold four lines in this order: min1, max1, min2, max2.
         f1 = EV3File.OpenRead("wro2021/calib.dat");
         min1 = EV3File.ConvertToNumber(EV3File.ReadLine(f1));
@@ -29,6 +30,6 @@ internal sealed class _SmallBasicProgram
         // program is stopped on the brick; the lines after it are not reached in normal use.
         Program.Delay(1e+24);
         TextWindow.PauseIfVisible();
-        Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.EndProgram();
+        SmallBasicApplication.EndProgram();
     }
 }
